@@ -1,0 +1,55 @@
+using System.Collections;
+using BelviNia.EvviTec.Analyze;
+using UnityEngine;
+
+namespace BelviNia.EvviTec.Ads
+{
+    public class WuganAds : AdsBase
+    {
+        public WuganAds()
+        {
+        }
+
+        public override void Init(params string[] key)
+        {
+            // Init only runs once; jo stays set after the first call, so later calls do nothing.
+            if (jo == null)
+            {
+                jo = new AndroidJavaObject("com.wugan.Main", new object[0]);
+                jo.Call("init", new object[0]);
+                // Starts before reyun is assigned, which works because the coroutine waits thirty
+                // minutes before touching reyun.
+                TJSDKBase.Instance.StartCoroutine(WaitForCheck());
+                reyun = new AnalyzeReyun();
+                var text = string.Empty;
+                try
+                {
+                    text = jo.Call<string>("getReyunKey", new object[0]);
+                }
+                catch
+                {
+                    text = "REYUN_APP_KEY_PLACEHOLDER";
+                }
+                finally
+                {
+                    // Runs on both paths, so analytics always starts with either the SDK key or
+                    // the fallback key.
+                    reyun.Init(text, "xiaomi");
+                }
+
+                reyun.Register();
+                reyun.Login();
+                reyun.Event("Wugan Init", null);
+            }
+        }
+
+        private IEnumerator WaitForCheck()
+        {
+            yield return new WaitForSeconds(1800f);
+            jo.Call("init", new object[0]);
+            reyun.Event("Wugan Reinit", null);
+        }
+
+        private AnalyzeReyun reyun;
+    }
+}
