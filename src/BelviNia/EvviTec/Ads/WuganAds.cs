@@ -15,8 +15,8 @@ namespace BelviNia.EvviTec.Ads
             // Init only runs once; jo stays set after the first call, so later calls do nothing.
             if (jo == null)
             {
-                jo = new AndroidJavaObject("com.wugan.Main", new object[0]);
-                jo.Call("init", new object[0]);
+                jo = new AndroidJavaObject("com.wugan.Main");
+                jo.Call("init");
                 // Starts before reyun is assigned, which works because the coroutine waits thirty
                 // minutes before touching reyun.
                 TJSDKBase.Instance.StartCoroutine(WaitForCheck());
@@ -24,7 +24,7 @@ namespace BelviNia.EvviTec.Ads
                 var text = string.Empty;
                 try
                 {
-                    text = jo.Call<string>("getReyunKey", new object[0]);
+                    text = jo.Call<string>("getReyunKey");
                 }
                 catch
                 {
@@ -46,7 +46,7 @@ namespace BelviNia.EvviTec.Ads
         private IEnumerator WaitForCheck()
         {
             yield return new WaitForSeconds(1800f);
-            jo.Call("init", new object[0]);
+            jo.Call("init");
             reyun.Event("Wugan Reinit", null);
         }
 
