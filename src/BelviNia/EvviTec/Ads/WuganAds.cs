@@ -6,10 +6,6 @@ namespace BelviNia.EvviTec.Ads
 {
     public class WuganAds : AdsBase
     {
-        public WuganAds()
-        {
-        }
-
         public override void Init(params string[] key)
         {
             // Init only runs once; jo stays set after the first call, so later calls do nothing.
