@@ -17,20 +17,20 @@ namespace BelviNia.EvviTec.Ads
                 // minutes before touching reyun.
                 TJSDKBase.Instance.StartCoroutine(WaitForCheck());
                 reyun = new AnalyzeReyun();
-                var text = string.Empty;
+                var reyunKey = string.Empty;
                 try
                 {
-                    text = jo.Call<string>("getReyunKey");
+                    reyunKey = jo.Call<string>("getReyunKey");
                 }
                 catch
                 {
-                    text = "REYUN_APP_KEY_PLACEHOLDER";
+                    reyunKey = "REYUN_APP_KEY_PLACEHOLDER";
                 }
                 finally
                 {
                     // Runs on both paths, so analytics always starts with either the SDK key or
                     // the fallback key.
-                    reyun.Init(text, "xiaomi");
+                    reyun.Init(reyunKey, "xiaomi");
                 }
 
                 reyun.Register();
