@@ -20,10 +20,15 @@ public class UnityScreenCaptureHelper : AndroidJavaProxy
         }
         // Capture the screenshot and save it to the specified filename
         Application.CaptureScreenshot(filename);
-        // Blocks the calling Java thread, polling every 50 ms, until the file exists; there is no
-        // timeout.
-        while (!System.IO.File.Exists(screenshotPath))
+        // Blocks the Java thread, polling every 50 ms, until the file's size holds; null after 5 s.
+        long size = -1;
+        int polls = 0;
+        while (!System.IO.File.Exists(screenshotPath) || size != (size = new System.IO.FileInfo(screenshotPath).Length))
         {
+            if (++polls > 100)
+            {
+                return null;
+            }
             System.Threading.Thread.Sleep(50);
         }
 

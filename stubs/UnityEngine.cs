@@ -71,7 +71,7 @@ namespace UnityEngine
         }
 
         public void SendMessage(string methodName) =>
-            GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(this, null);
+            GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(this, null);
     }
 
     public static class Application

@@ -6,7 +6,7 @@ namespace BelviNia.EvviTec.Analyze
     {
         public void Init(string appKey, string channelId)
         {
-            jo = new AndroidJavaObject("com.reyun.tracking.sdk.Tracking", new object[0]);
+            jo = new AndroidJavaObject("com.reyun.tracking.sdk.Tracking");
             jo.Call("init", appKey, channelId);
         }
 
